@@ -79,7 +79,7 @@ namespace TelerikMvcApplication3.Models {
             using (var entities = new TestDatabaseEntities())
             {
                 var newEntity = Dehydrate(entity);
-                var key = new System.Data.EntityKey("TestDatabaseEntities.Table1", "Col1", newEntity.Col1);
+                var key = new System.Data.Entity.Core.EntityKey("TestDatabaseEntities.Table1", "Col1", newEntity.Col1);
                 object originalEntity;
                 // The stored row is loaded into this context first. ApplyCurrentValues needs a
                 // tracked entity with the same key to copy the new values onto. If no row exists,
@@ -96,7 +96,7 @@ namespace TelerikMvcApplication3.Models {
         {
             using (var entities = new TestDatabaseEntities())
             {   
-                var key = new System.Data.EntityKey("TestDatabaseEntities.Table1", "Col1", entity.Col1);
+                var key = new System.Data.Entity.Core.EntityKey("TestDatabaseEntities.Table1", "Col1", entity.Col1);
                 object originalEntity;
                 if (entities.TryGetObjectByKey(key, out originalEntity))
                 {

@@ -70,7 +70,7 @@ namespace TelerikMvcApplication3.Models {
             using (var entities = new TestDatabaseEntities())
             {
                 var newEntity = Dehydrate(entity);
-                var key = new System.Data.EntityKey("TestDatabaseEntities.Table2", "Col1", newEntity.Col1);
+                var key = new System.Data.Entity.Core.EntityKey("TestDatabaseEntities.Table2", "Col1", newEntity.Col1);
                 object originalEntity;
                 // ApplyCurrentValues copies the values onto the tracked row that was loaded here
                 // by key. A missing row means nothing is saved.
@@ -86,7 +86,7 @@ namespace TelerikMvcApplication3.Models {
         {
             using (var entities = new TestDatabaseEntities())
             {   
-                var key = new System.Data.EntityKey("TestDatabaseEntities.Table2", "Col1", entity.Col1);
+                var key = new System.Data.Entity.Core.EntityKey("TestDatabaseEntities.Table2", "Col1", entity.Col1);
                 object originalEntity;
                 if (entities.TryGetObjectByKey(key, out originalEntity))
                 {
