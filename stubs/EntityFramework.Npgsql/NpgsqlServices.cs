@@ -56,8 +56,7 @@ namespace Npgsql
 
         public override TypeUsage GetStoreType(TypeUsage edmType)
         {
-            var kind = ((PrimitiveType)edmType.EdmType).PrimitiveTypeKind;
-            return TypeUsage.CreateDefaultTypeUsage(GetStoreTypes().First(t => t.PrimitiveTypeKind == kind));
+            throw new NotSupportedException(edmType.ToString());
         }
 
         protected override XmlReader GetDbInformation(string informationType)
