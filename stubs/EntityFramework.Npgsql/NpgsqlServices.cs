@@ -3,7 +3,6 @@
 // (the queries of All() and TryGetObjectByKey, insert, update and delete); values go in as
 // parameters, and any other expression throws NotSupportedException.
 using System;
-using System.Collections.ObjectModel;
 using System.Data.Common;
 using System.Data.Entity.Core.Common;
 using System.Data.Entity.Core.Common.CommandTrees;
