@@ -48,8 +48,8 @@ namespace TelerikMvcApplication3.Controllers
             var t = EditableTable1.One(t1 => t1.Col1 == id);
             if (t != null)
             {
-                TryUpdateModel(t);
-                EditableTable1.Update(t);
+                if (TryUpdateModel(t))
+                    EditableTable1.Update(t);
             }
             // Each edit returns the full list, so the grid rebinds to what is now stored.
             return View(new GridModel(EditableTable1.All()));
@@ -88,8 +88,8 @@ namespace TelerikMvcApplication3.Controllers
             var t = EditableTable2.One(t1 => t1.Col1 == id);
             if (t != null)
             {
-                TryUpdateModel(t);
-                EditableTable2.Update(t);
+                if (TryUpdateModel(t))
+                    EditableTable2.Update(t);
             }
             return View(new GridModel(EditableTable2.All()));
         }
