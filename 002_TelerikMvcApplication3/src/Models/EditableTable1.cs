@@ -44,17 +44,19 @@ namespace TelerikMvcApplication3.Models {
 
 		public static IList<EditableTable1> All()
         {
-            var entities = new TestDatabaseEntities();
-            // The rows are projected into plain objects so the grid never receives EntityObject
-            // instances.
-            var query = from t in entities.Table1
-            select new EditableTable1 {
-				Col1 = t.Col1,
-				Col2 = t.Col2,
-				Col3 = t.Col3,
-				Col4 = t.Col4
-			};
-            return query.ToList();
+            using (var entities = new TestDatabaseEntities())
+            {
+                // The rows are projected into plain objects so the grid never receives EntityObject
+                // instances.
+                var query = from t in entities.Table1
+                select new EditableTable1 {
+					Col1 = t.Col1,
+					Col2 = t.Col2,
+					Col3 = t.Col3,
+					Col4 = t.Col4
+				};
+                return query.ToList();
+            }
         }
 		
 		public static EditableTable1 One(Func<EditableTable1, bool> predicate)

@@ -38,15 +38,17 @@ namespace TelerikMvcApplication3.Models {
 
 		public static IList<EditableTable2> All()
         {
-            var entities = new TestDatabaseEntities();
-            // Rows are projected into plain objects and are fully read by ToList.
-            var query = from t in entities.Table2
-            select new EditableTable2 {
-				Col1 = t.Col1,
-				Col2 = t.Col2,
-				Col3 = t.Col3
-			};
-            return query.ToList();
+            using (var entities = new TestDatabaseEntities())
+            {
+                // Rows are projected into plain objects and are fully read by ToList.
+                var query = from t in entities.Table2
+                select new EditableTable2 {
+					Col1 = t.Col1,
+					Col2 = t.Col2,
+					Col3 = t.Col3
+				};
+                return query.ToList();
+            }
         }
 		
 		public static EditableTable2 One(Func<EditableTable2, bool> predicate)
