@@ -120,13 +120,12 @@ namespace TelerikMvcApplication3.Models {
             if (entity == null)
                 return null;
 				
-			var model = new Table1 {
+			return new Table1 {
 				Col1 = entity.Col1,
 				Col2 = entity.Col2,
 				Col3 = entity.Col3,
 				Col4 = entity.Col4
 			};
-            return model;
         }
 		
 	}

@@ -108,12 +108,11 @@ namespace TelerikMvcApplication3.Models {
             if (entity == null)
                 return null;
 				
-			var model = new Table2 {
+			return new Table2 {
 				Col1 = entity.Col1,
 				Col2 = entity.Col2,
 				Col3 = entity.Col3
 			};
-            return model;
         }
 		
 	}
